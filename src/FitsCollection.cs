@@ -34,6 +34,8 @@ namespace InvPost {
             set {
                 psKey = psKey.ToLower();
                 if (_dict.ContainsKey(psKey)) {
+                    // Keys are only ever added, so their order is the list's.
+                    _list[_dict.Keys.ToList().IndexOf(psKey)] = value;
                     _dict[psKey] = value;
                 } else {
                     AddItem(psKey, ref value);

@@ -80,4 +80,9 @@ namespace InvPost.CetustekServiceTest {
         [return: System.ServiceModel.MessageParameterAttribute(Name="return")]
         DateTimeSyncResponse DateTimeSync(DateTimeSyncRequest request);
     }
+
+    // The service's fault details; here, not in InvPost, so that only this contract finds them.
+    public class IOException { }
+
+    public class Exception { }
 }
