@@ -94,7 +94,7 @@ namespace InvoiceService {
                         return "Error: startnumber and endnumber must have the same two letters, start not after end";
                     }
                     int added = 0;
-                    for (int n = int.Parse(start[2..]); n <= int.Parse(end[2..]); n++) {
+                    for (int n = int.Parse(start[2..]), last = int.Parse(end[2..]); n <= last; n++) {
                         if (_pool.TryAdd(start[..2] + n.ToString("D8"), false)) {
                             added++;
                         }
